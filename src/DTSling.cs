@@ -214,6 +214,7 @@ namespace WL
         /// </summary>
         protected internal DTSling(CClasseWDL clWDL)
         {
+            m_clClasseWDL = clWDL;
         }
 
         #endregion

@@ -170,6 +170,7 @@ namespace WL
         /// </summary>
         protected internal DTTrawl(CClasseWDL clWDL)
         {
+            m_clClasseWDL = clWDL;
         }
 
         #endregion

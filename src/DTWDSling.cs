@@ -21,11 +21,12 @@ m_nIdentifier = CClasseWDL.nInitWDL("", "DTInt15.WDL",0,9);;
 
 protected internal CClasseWDL m_clClasseWDL=new CClasseWDL();
 /// <summary>
-/// This overload ignores clWDL and never calls AlloueInstance, so m_clClasseWDL stays unbound and
-/// members reached through an instance built this way have no WLanguage object behind them.
+/// This overload never calls AlloueInstance: it keeps clWDL, so the members reach the WLanguage
+/// object that clWDL is bound to.
 /// </summary>
 protected internal DTWDSling(CClasseWDL clWDL)
 {
+m_clClasseWDL = clWDL;
 }
 #region Member "DTWDSling.mbSuccess"
 public bool mbSuccess

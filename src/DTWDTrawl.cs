@@ -21,11 +21,11 @@ m_nIdentifier = CClasseWDL.nInitWDL("", "DTInt15.WDL",0,9);;
 
 protected internal CClasseWDL m_clClasseWDL=new CClasseWDL();
 /// <summary>
-/// Does not allocate a WLanguage instance, so m_clClasseWDL stays unbound when this overload is
-/// used.
+/// Does not allocate a WLanguage instance; m_clClasseWDL becomes clWDL and its WLanguage object.
 /// </summary>
 protected internal DTWDTrawl(CClasseWDL clWDL)
 {
+m_clClasseWDL = clWDL;
 }
 #region Member "DTWDTrawl.mbSuccess"
 public bool mbSuccess

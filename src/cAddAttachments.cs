@@ -73,10 +73,12 @@ namespace WL
         protected internal CClasseWDL m_clClasseWDL = new CClasseWDL();
 
         /// <summary>
-        /// Allocates no module instance, unlike the public constructor. The parameter is ignored.
+        /// Allocates no module instance, unlike the public constructor. It keeps clWDL and the module
+        /// instance bound to it.
         /// </summary>
         protected internal cAddAttachments(CClasseWDL clWDL)
         {
+            m_clClasseWDL = clWDL;
         }
 
         #endregion

@@ -68,6 +68,7 @@ namespace WL
         /// </summary>
         protected internal cAttachment(CClasseWDL clWDL)
         {
+            m_clClasseWDL = clWDL;
         }
 
         #endregion

@@ -340,6 +340,7 @@ namespace WL
         /// </summary>
         protected internal cMessage(CClasseWDL clWDL)
         {
+            m_clClasseWDL = clWDL;
         }
 
         #endregion

@@ -134,6 +134,7 @@ namespace WL
         /// </summary>
         protected internal cTrawlMessage(CClasseWDL clWDL)
         {
+            m_clClasseWDL = clWDL;
         }
 
         #endregion

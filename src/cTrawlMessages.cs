@@ -48,6 +48,7 @@ namespace WL
 
         protected internal cTrawlMessages(CClasseWDL clWDL)
         {
+            m_clClasseWDL = clWDL;
         }
 
         #endregion
