@@ -6,12 +6,12 @@ using Xunit;
 
 namespace WL.Tests
 {
-    public class DataTests
+    public class DataTests : StoreTest
     {
         [Fact]
         public void MailItemKeepsItsFieldsAndAttachments()
         {
-            string sDir = Directory.CreateTempSubdirectory().FullName;
+            string sDir = msStore;
             string sMsg = Path.Combine(sDir, "mail.msg"), sFirst = Path.Combine(sDir, "a.pdf"), sSecond = Path.Combine(sDir, "b.pdf");
             foreach (string sFile in new[] { sMsg, sFirst, sSecond }) File.WriteAllText(sFile, "x");
 
