@@ -94,13 +94,13 @@ namespace WLanguage
         public bool AddDocFile(string sFileName)
         {
             string sText = GlobalProcedures.ExtractDocText(ref sFileName);
-            return AddFile(new cMessage { sType = "DOC", sMSGFile = sFileName, sSubject = Path.GetFileNameWithoutExtension(sFileName), sText = sText });
+            return AddDocument("DOC", sFileName, sText);
         }
 
         public bool AddXLSFile(string sFileName)
         {
             string sText = GlobalProcedures.ExtractXLSText(ref sFileName);
-            return AddFile(new cMessage { sType = "XLS", sMSGFile = sFileName, sSubject = Path.GetFileNameWithoutExtension(sFileName), sText = sText });
+            return AddDocument("XLS", sFileName, sText);
         }
 
         public bool AddAttachment(string sValue, string sText)
@@ -152,6 +152,14 @@ namespace WLanguage
         }
 
         public void DisConnect() => ClearMessages();
+
+        /// <summary>
+        /// A Word or Excel item: its file name, without folder or extension, is its subject.
+        /// </summary>
+        private bool AddDocument(string sType, string sFileName, string sText)
+        {
+            return AddFile(new cMessage { sType = sType, sMSGFile = sFileName, sSubject = Path.GetFileNameWithoutExtension(sFileName), sText = sText });
+        }
 
         private bool AddFile(cMessage oMsg)
         {
