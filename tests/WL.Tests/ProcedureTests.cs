@@ -85,19 +85,19 @@ namespace WL.Tests
         {
             string sDocx = Path.Combine(msStore, "letter.docx"), sXlsx = Path.Combine(msStore, "order.xlsx");
             MakeDocx(sDocx, "Dear Sir,", "Yours.");
-            MakeXlsx(sXlsx, new[] { "Item", "Qty" }, new[] { "Paper", "40" });
+            MakeXlsx(sXlsx, new[] { "Item", "Note", "Qty" }, new[] { "Paper", "", "40" });
 
             string sFile = Path.Combine(msStore, "11", "..", "letter.docx");
             Assert.Equal("Dear Sir,\r\nYours.", GlobalProcedures.ExtractDocText(ref sFile));
             Assert.Equal(sDocx, sFile);
             sFile = sXlsx;
-            Assert.Equal("Item\tQty\r\nPaper\t40", GlobalProcedures.ExtractXLSText(ref sFile));
+            Assert.Equal("Item\tNote\tQty\r\nPaper\t\t40", GlobalProcedures.ExtractXLSText(ref sFile));
 
             string sError = null, sResult = null;
             Assert.True(GlobalProcedures.ConvertFileToText(Path.Combine(msStore, "11", "1.txt"), 0, ref sError, ref sResult));
             Assert.Equal("Please send 40 boxes of paper.\r\n", sResult);
             Assert.True(GlobalProcedures.ConvertFileToText(sXlsx, 0, ref sError, ref sResult));
-            Assert.Equal("Item\tQty\r\nPaper\t40", sResult);
+            Assert.Equal("Item\tNote\tQty\r\nPaper\t\t40", sResult);
 
             Assert.False(GlobalProcedures.ConvertFileToText(Path.Combine(msStore, "missing.txt"), 0, ref sError, ref sResult));
             Assert.Contains("missing.txt", sError);

@@ -32,7 +32,8 @@ namespace WL.Tests
         }
 
         /// <summary>
-        /// As Excel writes it: numbers in the cells, text in the shared strings.
+        /// As Excel writes it: numbers in the cells, text in the shared strings, each cell with its
+        /// reference and empty cells left out, and a chart sheet after the sheet.
         /// </summary>
         protected static void MakeXlsx(string sFile, params string[][] arrRows)
         {
@@ -41,10 +42,16 @@ namespace WL.Tests
             List<string> arrShared = arrRows.SelectMany(arrRow => arrRow).Where(s => !int.TryParse(s, out _)).Distinct().ToList();
             oPart.AddNewPart<SharedStringTablePart>().SharedStringTable = new S.SharedStringTable(arrShared.Select(s => new S.SharedStringItem(new S.Text(s))));
             WorksheetPart oSheetPart = oPart.AddNewPart<WorksheetPart>();
-            oSheetPart.Worksheet = new S.Worksheet(new S.SheetData(arrRows.Select(arrRow => new S.Row(arrRow.Select(s => int.TryParse(s, out _)
-                ? new S.Cell { CellValue = new S.CellValue(s) }
-                : new S.Cell { DataType = S.CellValues.SharedString, CellValue = new S.CellValue(arrShared.IndexOf(s).ToString()) })))));
-            oPart.Workbook = new S.Workbook(new S.Sheets(new S.Sheet { Id = oPart.GetIdOfPart(oSheetPart), SheetId = 1, Name = "Sheet1" }));
+            oSheetPart.Worksheet = new S.Worksheet(new S.SheetData(arrRows.Select((arrRow, nRow) => new S.Row(arrRow
+                .Select((s, nColumn) => (s, sReference: (char) ('A' + nColumn) + (nRow + 1).ToString()))
+                .Where(oItem => oItem.s != "")
+                .Select(oItem => int.TryParse(oItem.s, out _)
+                    ? new S.Cell { CellReference = oItem.sReference, CellValue = new S.CellValue(oItem.s) }
+                    : new S.Cell { CellReference = oItem.sReference, DataType = S.CellValues.SharedString, CellValue = new S.CellValue(arrShared.IndexOf(oItem.s).ToString()) })))));
+            ChartsheetPart oChartPart = oPart.AddNewPart<ChartsheetPart>();
+            oChartPart.Chartsheet = new S.Chartsheet();
+            oPart.Workbook = new S.Workbook(new S.Sheets(new S.Sheet { Id = oPart.GetIdOfPart(oSheetPart), SheetId = 1, Name = "Sheet1" },
+                new S.Sheet { Id = oPart.GetIdOfPart(oChartPart), SheetId = 2, Name = "Chart1" }));
         }
     }
 }

@@ -185,12 +185,22 @@ namespace WLanguage
                 using SpreadsheetDocument oBook = SpreadsheetDocument.Open(sFile, false);
                 WorkbookPart oPart = oBook.WorkbookPart;
                 string[] arrShared = oPart.SharedStringTablePart?.SharedStringTable.Elements<SharedStringItem>().Select(oItem => oItem.InnerText).ToArray();
+                // A chart sheet has no cells. Excel leaves empty cells out, so each cell goes to the
+                // column its reference names.
                 IEnumerable<string> arrRows =
                     from oSheet in oPart.Workbook.Descendants<Sheet>()
-                    from oRow in ((WorksheetPart) oPart.GetPartById(oSheet.Id)).Worksheet.Descendants<Row>()
-                    select string.Join("\t", oRow.Elements<Cell>().Select(oCell => oCell.DataType?.Value == CellValues.SharedString
-                        ? arrShared[int.Parse(oCell.CellValue.Text)]
-                        : oCell.CellValue?.Text ?? oCell.InnerText));
+                    let oSheetPart = oPart.GetPartById(oSheet.Id) as WorksheetPart
+                    where oSheetPart != null
+                    from oRow in oSheetPart.Worksheet.Descendants<Row>()
+                    select string.Join("\t", oRow.Elements<Cell>().Aggregate(new List<string>(), (arrCells, oCell) =>
+                    {
+                        int nColumn = oCell.CellReference?.Value.TakeWhile(char.IsLetter).Aggregate(0, (n, c) => n * 26 + char.ToUpperInvariant(c) - 'A' + 1) ?? 0;
+                        while (arrCells.Count < nColumn - 1) arrCells.Add("");
+                        arrCells.Add(oCell.DataType?.Value == CellValues.SharedString
+                            ? arrShared[int.Parse(oCell.CellValue.Text)]
+                            : oCell.CellValue?.Text ?? oCell.InnerText);
+                        return arrCells;
+                    }));
                 return string.Join("\r\n", arrRows);
             });
         }
