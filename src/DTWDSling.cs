@@ -16,7 +16,7 @@ protected internal static int m_nIdentifier = -1;
 /// until this runs and is the handle the public constructor passes to AlloueInstance.
 /// </summary>
 static DTWDSling(){
-m_nIdentifier = CClasseWDL.nInitWDL("", "DTInt15.WDL",0,9);;
+m_nIdentifier = CClasseWDL.nInitWDL("", "DTInt15.WDL",0,9);
 }
 
 protected internal CClasseWDL m_clClasseWDL=new CClasseWDL();

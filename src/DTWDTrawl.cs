@@ -16,7 +16,7 @@ protected internal static int m_nIdentifier = -1;
 /// needs.
 /// </summary>
 static DTWDTrawl(){
-m_nIdentifier = CClasseWDL.nInitWDL("", "DTInt15.WDL",0,9);;
+m_nIdentifier = CClasseWDL.nInitWDL("", "DTInt15.WDL",0,9);
 }
 
 protected internal CClasseWDL m_clClasseWDL=new CClasseWDL();
