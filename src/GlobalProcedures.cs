@@ -1,7 +1,6 @@
 namespace WL
 {
 using System;
-using WL;
 
 /// <summary>
 /// Static bridge to the global variables and procedures of the library. Each member follows the
