@@ -39,7 +39,7 @@ namespace WL.Tests
         {
             using SpreadsheetDocument oBook = SpreadsheetDocument.Create(sFile, DocumentFormat.OpenXml.SpreadsheetDocumentType.Workbook);
             WorkbookPart oPart = oBook.AddWorkbookPart();
-            List<string> arrShared = arrRows.SelectMany(arrRow => arrRow).Where(s => !int.TryParse(s, out _)).Distinct().ToList();
+            List<string> arrShared = arrRows.SelectMany(arrRow => arrRow).Where(s => s != "" && !int.TryParse(s, out _)).Distinct().ToList();
             oPart.AddNewPart<SharedStringTablePart>().SharedStringTable = new S.SharedStringTable(arrShared.Select(s => new S.SharedStringItem(new S.Text(s))));
             WorksheetPart oSheetPart = oPart.AddNewPart<WorksheetPart>();
             oSheetPart.Worksheet = new S.Worksheet(new S.SheetData(arrRows.Select((arrRow, nRow) => new S.Row(arrRow
